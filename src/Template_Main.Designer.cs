@@ -131,6 +131,7 @@ namespace Main.GUI
             this.xtraTabControl1.Size = new System.Drawing.Size(1229, 449);
             this.xtraTabControl1.TabIndex = 6;
             this.xtraTabControl1.CloseButtonClick += new System.EventHandler(this.xtraTabControl1_CloseButtonClick);
+            this.xtraTabControl1.ControlAdded += new System.Windows.Forms.ControlEventHandler(this.xtraTabControl1_ControlAdded);
             // 
             // BarButtonItem
             // 
@@ -154,6 +155,8 @@ namespace Main.GUI
             // 
             // timer1
             // 
+            this.timer1.Enabled = true;
+            this.timer1.Interval = 1000;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // Template_Main

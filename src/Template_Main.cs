@@ -69,7 +69,7 @@ namespace Main.GUI
                                 // Icons are read from the Images folder under clsB.MyLocal; a
                                 // missing file throws and ends the whole build, leaving the pages
                                 // added so far.
-                                item1.Glyph = Image.FromFile(clsB.MyLocal + "\\Images\\" + tbl_Button.Rows[k]["Picture"].ToString());
+                                item1.Glyph = Image.FromFile(System.IO.Path.Combine(clsB.MyLocal, "Images", tbl_Button.Rows[k]["Picture"].ToString()));
                                 // The Tag carries IDMenu, which the item click handler converts to
                                 // int and passes on to open the screen.
                                 item1.Tag = tbl_Button.Rows[k]["IDMenu"];
@@ -274,8 +274,7 @@ namespace Main.GUI
             DataTable tbl = new DataTable();
             {
                 tbl = clsDTO.GET_Timeserver();
-                // Only this call at construction stores the server time. Nothing in the form
-                // advances it afterwards.
+                // Only this call at construction reads the server time; timer1_Tick advances it.
                 clsB.TimerSvr = DateTime.Parse(tbl.Rows[0]["timer"].ToString());
             }
         }
@@ -328,8 +327,9 @@ namespace Main.GUI
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // Shows the stored server time, which stays the value read at startup.
-            btnTimer.Caption = clsB.TimerSvr.ToString("yyyy-MM-dd hh:mm:ss");
+            // Advances the stored server time by one interval and shows it.
+            clsB.TimerSvr = clsB.TimerSvr.AddMilliseconds(timer1.Interval);
+            btnTimer.Caption = clsB.TimerSvr.ToString("yyyy-MM-dd hh:mm:ss tt");
             btnTimer.Enabled = this.Enabled;
         }
     }
