@@ -44,12 +44,13 @@ public class MainTests
         Field<Button>(login, "btnLogin").PerformClick();
     }
 
-    // Signs in through a new sign-in window and returns the main window it opens.
+    // Signs in through a new sign-in window and returns the main window it opens, which shows
+    // no error.
     static Template_Main MainWindow(string user, string password)
     {
         Login login = new Login();
         login.Show();
-        SignIn(login, user, password);
+        Assert.Equal(0, Answer(DialogResult.OK, () => SignIn(login, user, password)));
         return Application.OpenForms.OfType<Template_Main>().Last();
     }
 
@@ -76,7 +77,7 @@ public class MainTests
         Assert.True(login.Visible);
         Assert.Empty(Application.OpenForms.OfType<Template_Main>());
 
-        SignIn(login, "admin", "admin");
+        Assert.Equal(0, Answer(DialogResult.OK, () => SignIn(login, "admin", "admin")));
         Template_Main main = Application.OpenForms.OfType<Template_Main>().Single();
         Assert.True(login.IsDisposed);
         Assert.Equal("Nguyễn Văn An", new B_Login().FullName);
