@@ -95,8 +95,8 @@ namespace Main.GUI
             {
                 if (e.Link.Item.Caption.ToString() != "")
                 {
-                    // An empty Tag means the item opens no screen.
-                    if (e.Link.Item.Tag.ToString() != "")
+                    // An empty or missing Tag means the item opens no screen.
+                    if (Convert.ToString(e.Link.Item.Tag) != "")
                     {
                         BuildUserControl(Convert.ToInt32(e.Link.Item.Tag));
                     }

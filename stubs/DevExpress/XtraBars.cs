@@ -64,7 +64,7 @@ namespace DevExpress.XtraBars
 
     /// <summary>
     /// The links of a ribbon group (large buttons) or of the status bar (labels): each shows its
-    /// item's caption and image as they change, and a button raises the ribbon's ItemClick.
+    /// item's caption and image as they change, and raises the ribbon's ItemClick when clicked.
     /// </summary>
     public class BarItemLinkCollection : Collection<BarItemLink>
     {
@@ -79,6 +79,7 @@ namespace DevExpress.XtraBars
             {
                 ToolStripStatusLabel label = new ToolStripStatusLabel();
                 item.Changed += delegate { label.Text = item.Caption; label.Image = item.ImageOptions.Image; label.Enabled = item.Enabled; };
+                label.Click += delegate { ((RibbonStatusBar)status).Ribbon?.OnItemClick(link); };
                 status.Items.Add(label);
             }
             else
