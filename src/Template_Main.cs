@@ -120,7 +120,7 @@ namespace Main.GUI
                     {
                         Assembly assemFile;
                         Type oType;
-                        UserControl CtrlName = new UserControl();
+                        UserControl CtrlName;
                         // Module "Main" is loaded from the .exe and every other module from a .dll
                         // in the startup folder. For example, Module "Kho" with Form "UC_A" loads
                         // Kho.dll and looks up Kho.GUI.UC_A.
@@ -130,7 +130,6 @@ namespace Main.GUI
                             // The type lookup ignores case and returns null instead of throwing
                             // when no type matches.
                             oType = assemFile.GetType(tbl.Rows[0]["Module"].ToString() + ".GUI." + tbl.Rows[0]["Form"].ToString(), false, true);
-                            CtrlName = new UserControl();
                             CtrlName = (UserControl)Activator.CreateInstance(oType);
                             AddTab(xtraTabControl1, tbl.Rows[0]["NameButton"].ToString(), CtrlName);
                         }
@@ -138,7 +137,6 @@ namespace Main.GUI
                         {
                             assemFile = Assembly.LoadFile(Application.StartupPath + "\\" + tbl.Rows[0]["Module"].ToString() + ".dll");
                             oType = assemFile.GetType(tbl.Rows[0]["Module"].ToString() + ".GUI." + tbl.Rows[0]["Form"].ToString(), false, true);
-                            CtrlName = new UserControl();
                             CtrlName = (UserControl)Activator.CreateInstance(oType);
                             AddTab(xtraTabControl1, tbl.Rows[0]["NameButton"].ToString(), CtrlName);
                         }
@@ -166,12 +164,11 @@ namespace Main.GUI
                     {
                         Assembly assemFile;
                         Type oType;
-                        UserControl CtrlName = new UserControl();
+                        UserControl CtrlName;
                         if (tbl.Rows[0]["Module"].ToString() == "Main")
                         {
                             assemFile = Assembly.LoadFile(Application.StartupPath + "\\" + tbl.Rows[0]["Module"].ToString() + ".exe");
                             oType = assemFile.GetType(tbl.Rows[0]["Module"].ToString() + ".GUI." + tbl.Rows[0]["Form"].ToString(), false, true);
-                            CtrlName = new UserControl();
                             CtrlName = (UserControl)Activator.CreateInstance(oType);
                             AddTab(xtraTabControl1, tbl.Rows[0]["NameButton"].ToString(), CtrlName);
                         }
@@ -179,7 +176,6 @@ namespace Main.GUI
                         {
                             assemFile = Assembly.LoadFile(Application.StartupPath + "\\" + tbl.Rows[0]["Module"].ToString() + ".dll");
                             oType = assemFile.GetType(tbl.Rows[0]["Module"].ToString() + ".GUI." + tbl.Rows[0]["Form"].ToString(), false, true);
-                            CtrlName = new UserControl();
                             CtrlName = (UserControl)Activator.CreateInstance(oType);
                             AddTab2(tbl.Rows[0]["NameButton"].ToString(), CtrlName);
                         }
@@ -203,7 +199,7 @@ namespace Main.GUI
             string[] arrLenparam = ThamSo.Split('-');
             foreach (string Param in arrLenparam)
             {
-                if (Param.ToString() != " ")
+                if (Param != " ")
                 {
                     arrLen = arrLen + 1;
                 }
@@ -294,7 +290,6 @@ namespace Main.GUI
 
         private void xtraTabControl1_CloseButtonClick(object sender, EventArgs e)
         {
-            XtraTabControl tabControl = sender as XtraTabControl;
             ClosePageButtonEventArgs arg = e as ClosePageButtonEventArgs;
             (arg.Page as XtraTabPage).Dispose();
         }
