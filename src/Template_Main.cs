@@ -57,23 +57,23 @@ namespace Main.GUI
                         {
                             // Column index 1 of the parent table is taken as the group caption, so
                             // the column order of the returned table matters.
-                            RibbonPageGroup item = new RibbonPageGroup(MenuChildren[j].ItemArray[1].ToString());
-                            page.Groups.Add(item);
+                            RibbonPageGroup pageGroup = new RibbonPageGroup(MenuChildren[j].ItemArray[1].ToString());
+                            page.Groups.Add(pageGroup);
                             // Buttons are fetched per group for the signed-in user, so a group
                             // with no rights stays as an empty group.
                             tbl_Button = clsDTO.GET_Group_Btn(clsB.iUserId, MenuChildren[j]["GroupMenuID"].ToString());
                             for (int k = 0; k < tbl_Button.Rows.Count; k++)
                             {
-                                BarButtonItem item1 = ribbonControl1.Items.CreateButton(tbl_Button.Rows[k]["NameMenu"].ToString());
-                                item1.RibbonStyle = RibbonItemStyles.Large;
+                                BarButtonItem button = ribbonControl1.Items.CreateButton(tbl_Button.Rows[k]["NameMenu"].ToString());
+                                button.RibbonStyle = RibbonItemStyles.Large;
                                 // Icons are read from the Images folder under clsB.MyLocal; a
                                 // missing file throws and ends the whole build, leaving the pages
                                 // added so far.
-                                item1.Glyph = Image.FromFile(System.IO.Path.Combine(clsB.MyLocal, "Images", tbl_Button.Rows[k]["Picture"].ToString()));
+                                button.Glyph = Image.FromFile(System.IO.Path.Combine(clsB.MyLocal, "Images", tbl_Button.Rows[k]["Picture"].ToString()));
                                 // The Tag carries IDMenu, which the item click handler converts to
                                 // int and passes on to open the screen.
-                                item1.Tag = tbl_Button.Rows[k]["IDMenu"];
-                                item.ItemLinks.Add(item1);
+                                button.Tag = tbl_Button.Rows[k]["IDMenu"];
+                                pageGroup.ItemLinks.Add(button);
                             }
                             tbl_Button.Clear();
                         }
