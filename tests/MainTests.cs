@@ -115,7 +115,7 @@ public class MainTests
         Assert.Equal("Kho.GUI.UC_A", tab.Controls[0].GetType().FullName);
 
         // An empty Form opens nothing; a type that the module lacks shows the error.
-        // So does the user's name on the status bar, whose item has no Tag.
+        // The user's name on the status bar, whose item has no Tag, opens nothing either.
         Click(main, 0, 0, 1);
         Field<StatusStrip>(main, "ribbonStatusBar1").Items[0].PerformClick();
         Assert.Equal(1, Answer(DialogResult.OK, () => Click(main, 1, 0, 0)));
